@@ -2606,6 +2606,7 @@ namespace DiectMaketing
             {
                 PlannedTargetOperation(null, OperationType.Clear);
             }
+            _plannedTarget.Clear();
 
             DBUtility.DbHelperOleDb.Clear("[ProductBrand]");
             if (ProductBrandOperation != null)
@@ -2747,6 +2748,7 @@ namespace DiectMaketing
             {
                 PlannedTargetOperation(null, OperationType.Clear);
             }
+            _plannedTarget.Clear();
         }
 
         /// <summary>

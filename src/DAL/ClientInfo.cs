@@ -39,9 +39,9 @@ namespace DiectMaketing.DAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("insert into [ClientInfo](");
-			strSql.Append("[ClientTypeID],[DepartmentID],[ClientName],[Pric],[Sex],[Marital],[Birthday],[MobileNumber],[PostCode],[Fax],[CompanyTel],[CompanyAddress],[Popsinger],[Company],[Phone],[Address],[Email],[QQ],[MSN],[HomePage],[FamilyMember],[FatherBirthday],[MotherBirthday],[SpouseBirthday],[ChildrenBirthday],[Character],[Hobbies],[Event],[CAddress],[WorkTime],[ContactTime],[IncomeLevel],[EducationalLevel],[GraduateSchool],[Specialty],[GraduateTime],[CDate],[Remark],[begindate],[enddate])");
+			strSql.Append("[ClientTypeID],[DepartmentID],[ClientName],[Pric],[Sex],[Marital],[Birthday],[MobileNumber],[PostCode],[Fax],[CompanyTel],[CompanyAddress],[Popsinger],[Company],[Phone],[Address],[Email],[QQ],[MSN],[HomePage],[FamilyMember],[FatherBirthday],[MotherBirthday],[SpouseBirthday],[ChildrenBirthday],[Character],[Hobbies],[Event],[CAddress],[WorkTime],[ContactTime],[IncomeLevel],[EducationalLevel],[GraduateSchool],[Specialty],[GraduateTime],[CDate],[Remark],[begindate],[enddate],[jiguang])");
 			strSql.Append(" values (");
-			strSql.Append("@ClientTypeID,@DepartmentID,@ClientName,@Pric,@Sex,@Marital,@Birthday,@MobileNumber,@PostCode,@Fax,@CompanyTel,@CompanyAddress,@Popsinger,@Company,@Phone,@Address,@Email,@QQ,@MSN,@HomePage,@FamilyMember,@FatherBirthday,@MotherBirthday,@SpouseBirthday,@ChildrenBirthday,@Character,@Hobbies,@Event,@CAddress,@WorkTime,@ContactTime,@IncomeLevel,@EducationalLevel,@GraduateSchool,@Specialty,@GraduateTime,@CDate,@Remark,@begindate,@enddate)");
+			strSql.Append("@ClientTypeID,@DepartmentID,@ClientName,@Pric,@Sex,@Marital,@Birthday,@MobileNumber,@PostCode,@Fax,@CompanyTel,@CompanyAddress,@Popsinger,@Company,@Phone,@Address,@Email,@QQ,@MSN,@HomePage,@FamilyMember,@FatherBirthday,@MotherBirthday,@SpouseBirthday,@ChildrenBirthday,@Character,@Hobbies,@Event,@CAddress,@WorkTime,@ContactTime,@IncomeLevel,@EducationalLevel,@GraduateSchool,@Specialty,@GraduateTime,@CDate,@Remark,@begindate,@enddate,@jiguang)");
 
 			
 			OleDbParameter[] parameters = {

@@ -205,7 +205,7 @@ namespace DiectMaketing.DAL
 
             strSql.Append("select pur.[PurchaseID] as 编号,pinfo.[ProductName] as 产品名称,b.[BrandName] as 品牌,t.[TypeName] as 类型,pur.[PDate] as 进货时间,pur.[ProductCount] as 数量,pur.[ProductPrice] as 价格,pur.[FactAmount] as 金额,pur.[Remark] as 备注 ");
 
-            strSql.Append(" FROM (([Purchase] AS pur LEFT JOIN [ProductInfo] AS pinfo ON pinfo.ProductID=pur.ProductID) LEFT JOIN  [ProductType] AS t on pinfo.[TypeID]=pinfo.[TypeKeyinID]) LEFT JOIN [ProductBrand] AS b on t.[BrandID]=b.[BrandID]");
+            strSql.Append(" FROM (([Purchase] AS pur LEFT JOIN [ProductInfo] AS pinfo ON pinfo.ProductID=pur.ProductID) LEFT JOIN  [ProductType] AS t on t.[TypeID]=pinfo.[TypeKeyinID]) LEFT JOIN [ProductBrand] AS b on t.[BrandID]=b.[BrandID]");
 
             if (strWhere.Trim() != "")
             {

@@ -110,6 +110,25 @@ namespace DiectMaketing.DBUtility
         }
 
         /// <summary>
+        /// 执行带参数的查询语句，返回DataSet
+        /// </summary>
+        public static DataSet Query(string SQLString, params OleDbParameter[] cmdParms)
+        {
+            using (OleDbConnection connection = new OleDbConnection(connectionString))
+            {
+                using (OleDbCommand cmd = new OleDbCommand())
+                {
+                    PrepareCommand(cmd, connection, SQLString, cmdParms);
+                    DataSet ds = new DataSet();
+                    OleDbDataAdapter da = new OleDbDataAdapter(cmd);
+                    da.Fill(ds, "ds");
+                    cmd.Parameters.Clear();
+                    return ds;
+                }
+            }
+        }
+
+        /// <summary>
         /// 清空表
         /// </summary>
         public static int Clear(string tableName)
