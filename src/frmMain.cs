@@ -19,6 +19,12 @@ namespace DiectMaketing
             InitAccount();
         }
 
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            MainHandle.ShuaXin();
+        }
+
         partial void InitClients();
 
         partial void InitFollowUps();

@@ -11,16 +11,10 @@ namespace DiectMaketing.Tests
     {
         static readonly string DataPath = Path.Combine(TestBase.ApplicationBase, "Data", "Data.mdb");
 
-        static void CopyData()
-        {
-            typeof(Program).GetMethod("CopyData", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-        }
-
         [Fact]
         public void MissingDatabaseIsCreatedFromSeedAndExistingOneIsKept()
         {
-            if (File.Exists(DataPath)) File.Delete(DataPath);
-            CopyData();
+            TestBase.FreshDatabase();
 
             var tables = new List<string>();
             using (var connection = new SqliteConnection("Data Source=" + DataPath))
@@ -38,9 +32,9 @@ namespace DiectMaketing.Tests
                 Assert.Contains(table, tables);
 
             File.WriteAllText(DataPath, "kept");
-            CopyData();
+            typeof(Program).GetMethod("CopyData", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
             Assert.Equal("kept", File.ReadAllText(DataPath));
-            File.Delete(DataPath);
+            TestBase.FreshDatabase();
         }
     }
 }

@@ -1,5 +1,9 @@
 using System;
+using System.IO;
 using System.Reflection;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace DiectMaketing.Tests
 {
@@ -17,6 +21,14 @@ namespace DiectMaketing.Tests
                 .Invoke(AppDomain.CurrentDomain, null);
             setup.ApplicationBase = setup.ApplicationBase.TrimEnd('/') + "/";
             ApplicationBase = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
+        }
+
+        /// <summary>Starts from the seed database, as a first start of the program does.</summary>
+        internal static void FreshDatabase()
+        {
+            string path = Path.Combine(ApplicationBase, "Data", "Data.mdb");
+            if (File.Exists(path)) File.Delete(path);
+            typeof(Program).GetMethod("CopyData", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
         }
     }
 }

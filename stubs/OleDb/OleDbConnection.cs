@@ -7,6 +7,11 @@ using Mono.Data.Sqlite;
 
 namespace System.Data.OleDb
 {
+    public static class OleDbSchemaGuid
+    {
+        public static readonly Guid Tables = new Guid("c8b52229-5cf3-11ce-ade5-00aa0044773d");
+    }
+
     public sealed class OleDbConnection : IDisposable
     {
         private readonly string _dataSource;
@@ -30,6 +35,27 @@ namespace System.Data.OleDb
             Sqlite = new SqliteConnection("Data Source=" + _dataSource + ";FailIfMissing=True");
             Sqlite.Open();
             State = ConnectionState.Open;
+        }
+
+        /// <summary>
+        /// Tables only: TABLE_CATALOG, TABLE_SCHEMA, TABLE_NAME, TABLE_TYPE, one row a table.
+        /// </summary>
+        public DataTable GetOleDbSchemaTable(Guid schema, object[] restrictions)
+        {
+            DataTable tables = new DataTable("Tables");
+            foreach (string column in new[] { "TABLE_CATALOG", "TABLE_SCHEMA", "TABLE_NAME", "TABLE_TYPE" })
+            {
+                tables.Columns.Add(column);
+            }
+            using (SqliteCommand command = new SqliteCommand("select name from sqlite_master where type='table' and name not like 'sqlite_%'", Sqlite))
+            using (SqliteDataReader reader = command.ExecuteReader())
+            {
+                while (reader.Read())
+                {
+                    tables.Rows.Add(null, null, reader.GetString(0), "TABLE");
+                }
+            }
+            return tables;
         }
 
         public void Close()

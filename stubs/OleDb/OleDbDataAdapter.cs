@@ -14,6 +14,11 @@ namespace System.Data.OleDb
             SelectCommand = new OleDbCommand(selectCommandText, selectConnection);
         }
 
+        public OleDbDataAdapter(OleDbCommand selectCommand)
+        {
+            SelectCommand = selectCommand;
+        }
+
         public OleDbCommand SelectCommand { get; set; }
 
         public int Fill(DataSet dataSet, string srcTable)

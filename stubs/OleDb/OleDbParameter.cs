@@ -16,10 +16,14 @@ namespace System.Data.OleDb
 
     public sealed class OleDbParameter
     {
-        public OleDbParameter(string name, OleDbType dataType, int size)
+        public OleDbParameter(string name, OleDbType dataType)
         {
             ParameterName = name;
             OleDbType = dataType;
+        }
+
+        public OleDbParameter(string name, OleDbType dataType, int size) : this(name, dataType)
+        {
             Size = size;
         }
 
