@@ -100,5 +100,96 @@ namespace DiectMaketing.Tests
             MainHandle.TmpOparation -= onTemp;
             Assert.Equal("公告", notice.TmpValue);
         }
+
+        static long Count(string table, string where = "1=1")
+        {
+            return (long)Scalar("select count(*) from [" + table + "] where " + where);
+        }
+
+        [Fact]
+        public void RemovingAClientRemovesItsFollowUpsAndTheirDetails()
+        {
+            var client = new ClientInfo { ClientName = "甲", DepartmentID = -1 };
+            MainHandle.AddClientInfo(client);
+            var followUp = new GenJin { CID = client.ClientID, Marking = "成功" };
+            MainHandle.AddGenJin(followUp);
+            MainHandle.AddGenJinXiangXi(new GenJinXiangXi { InFoID = followUp.InFoID, DuiFaDaFu = "好" });
+
+            MainHandle.RemoveClientInfo(client);
+
+            Assert.Equal(0L, Count("GenJin", "[CID]=" + client.ClientID));
+            Assert.Equal(0L, Count("GenJinXiangXi", "[InFoID]=" + followUp.InFoID));
+            Assert.False(MainHandle.GenJin.ContainsKey(followUp.InFoID));
+        }
+
+        [Fact]
+        public void RemovingAPurchaseLowersStockButNotBelowZero()
+        {
+            var product = new ProductInfo { ProductName = "乙", Count = 10, ProductImagePath = new byte[0] };
+            MainHandle.AddProductInfo(product);
+            foreach (int bought in new[] { 4, 9 })
+            {
+                var purchase = new Purchase { ProductID = product.ProductID, ProductCount = bought };
+                MainHandle.AddPurchase(purchase);
+                MainHandle.RemovePurchase(purchase);
+            }
+            Assert.Equal(0, Scalar("select [Count] from [ProductInfo] where [ProductID]=" + product.ProductID));
+            Assert.Equal(0, MainHandle.ProductInfo[product.ProductID].Count);
+        }
+
+        [Fact]
+        public void ASecondOpenFollowUpForOneClientIsRefused()
+        {
+            var first = new GenJin { CID = 901, Marking = "进行中" };
+            MainHandle.AddGenJin(first);
+            Ui.Messages.Clear();
+            Ui.Modal(() => MainHandle.AddGenJin(new GenJin { CID = 901, Marking = "进行中" }));
+            Assert.Contains("已在跟进进行中", Ui.Messages.Single());
+            Assert.Equal(1L, Count("GenJin", "[CID]=901"));
+
+            first.Marking = "成功";
+            MainHandle.UpdateGenJin(first);
+            MainHandle.AddGenJin(new GenJin { CID = 901, Marking = "进行中" });
+            Assert.Equal(2L, Count("GenJin", "[CID]=901"));
+        }
+
+        [Fact]
+        public void JetDatesAndDatePartsInWhereStringsAreAnswered()
+        {
+            var followUp = new GenJin { CID = 902, Marking = "成功", GenJinDataTime = new DateTime(2026, 5, 10, 9, 30, 0), NextDataTime = new DateTime(2026, 6, 1) };
+            MainHandle.AddGenJin(followUp);
+            string comparison = "([GenJin].[GenJinDataTime]>=#{0}# and [GenJin].[GenJinDataTime]<#{1}#) or ([GenJin].[NextDataTime]>=#{0}# and [GenJin].[NextDataTime]<#{1}#)";
+            var bll = new BLL.GenJin();
+            Assert.Contains(bll.GetAlertModelList(string.Format(comparison, "2026-05-10", "2026-05-11")), m => m.InFoID == followUp.InFoID);
+            Assert.Contains(bll.GetAlertModelList(string.Format(comparison, "2026-06-01", "2026-06-02")), m => m.InFoID == followUp.InFoID);
+            Assert.DoesNotContain(bll.GetAlertModelList(string.Format(comparison, "2026-05-11", "2026-05-31")), m => m.InFoID == followUp.InFoID);
+
+            MainHandle.AddClientInfo(new ClientInfo { ClientName = "丙", DepartmentID = -1, Birthday = new DateTime(1980, 2, 29) });
+            Assert.Equal(1, new BLL.ClientInfo().GetModelList("month([Birthday])=month(#2026-02-28#) and day([Birthday]) = day(#2024-02-29#) ").Count);
+        }
+
+        [Fact]
+        public void InitialisingClearsEachModulesTables()
+        {
+            var clears = new Dictionary<Action, string[]>
+            {
+                { MainHandle.JXCClear, new[] { "Purchase", "Sales" } },
+                { MainHandle.ProductClear, new[] { "ProductInfo", "ProductBrand", "ProductType", "Purchase", "Sales" } },
+                { MainHandle.ClineClear, new[] { "ClientInfo", "DepartmentKeyin", "GenJin", "GenJinXiangXi" } },
+                { MainHandle.DayClear, new[] { "Conference", "Course", "DayPrompting", "PlannedTarget" } },
+                { MainHandle.QuanBuClear, new[] { "ProductInfo", "ClientInfo", "Conference", "Course", "DepartmentKeyin", "DayPrompting",
+                    "GenJin", "GenJinXiangXi", "PlannedTarget", "ProductBrand", "ProductType", "Purchase", "Sales", "Wzscj" } },
+            };
+            string[] all = clears[MainHandle.QuanBuClear];
+            foreach (var clear in clears)
+            {
+                foreach (string table in all)
+                    DbHelperOleDb.ExecuteSql("insert into [" + table + "] default values");
+                clear.Key();
+                foreach (string table in all)
+                    Assert.True(clear.Value.Contains(table) == (Count(table) == 0), clear.Key.Method.Name + " " + table);
+            }
+            Assert.Equal(1L, Count("Tmp1007", "[TmpId]=4"));
+        }
     }
 }
