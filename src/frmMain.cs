@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace DiectMaketing
@@ -36,6 +37,11 @@ namespace DiectMaketing
         partial void InitMenu();
 
         partial void InitAccount();
+
+        /// <summary>
+        /// 显示短信群发页，phones 为要发送的号码（可为 null）
+        /// </summary>
+        partial void ShowSms(List<string> phones);
 
         /// <summary>
         /// 添加功能页
