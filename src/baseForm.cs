@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace DiectMaketing
+{
+    /// <summary>
+    /// 窗体基类
+    /// </summary>
+    public class baseForm : Form
+    {
+    }
+}
