@@ -35,6 +35,10 @@ namespace System.Data.OleDb
 
         public int ExecuteNonQuery()
         {
+            if (Connection != null && Connection.Excel != null)
+            {
+                return Connection.Excel.Execute(CommandText);
+            }
             using (SqliteCommand command = Build())
             {
                 return command.ExecuteNonQuery();

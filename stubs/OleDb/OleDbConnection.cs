@@ -1,5 +1,6 @@
 // Stand-in for System.Data.OleDb (Jet 4.0), which Mono does not implement: the program's Access file is an
-// SQLite database here, reached through Mono.Data.Sqlite. Only the members the program calls.
+// SQLite database here, reached through Mono.Data.Sqlite; one whose Extended Properties name Excel works on an
+// .xls file instead (ExcelBook.cs). Only the members the program calls.
 using System;
 using System.Data;
 using System.Text.RegularExpressions;
@@ -16,6 +17,7 @@ namespace System.Data.OleDb
     {
         private readonly string _dataSource;
         internal SqliteConnection Sqlite;
+        internal ExcelBook Excel;
 
         public OleDbConnection(string connectionString)
         {
@@ -32,13 +34,19 @@ namespace System.Data.OleDb
 
         public void Open()
         {
+            if (Regex.IsMatch(ConnectionString, @"Extended Properties\s*=\s*""?[^"";]*Excel", RegexOptions.IgnoreCase))
+            {
+                Excel = new ExcelBook(_dataSource);
+                State = ConnectionState.Open;
+                return;
+            }
             Sqlite = new SqliteConnection("Data Source=" + _dataSource + ";FailIfMissing=True");
             Sqlite.Open();
             State = ConnectionState.Open;
         }
 
         /// <summary>
-        /// Tables only: TABLE_CATALOG, TABLE_SCHEMA, TABLE_NAME, TABLE_TYPE, one row a table.
+        /// Tables only: TABLE_CATALOG, TABLE_SCHEMA, TABLE_NAME, TABLE_TYPE, one row a table (a sheet "name$" in Excel).
         /// </summary>
         public DataTable GetOleDbSchemaTable(Guid schema, object[] restrictions)
         {
@@ -46,6 +54,14 @@ namespace System.Data.OleDb
             foreach (string column in new[] { "TABLE_CATALOG", "TABLE_SCHEMA", "TABLE_NAME", "TABLE_TYPE" })
             {
                 tables.Columns.Add(column);
+            }
+            if (Excel != null)
+            {
+                for (int i = 0; i < Excel.Book.NumberOfSheets; i++)
+                {
+                    tables.Rows.Add(null, null, Excel.Book.GetSheetName(i) + "$", "TABLE");
+                }
+                return tables;
             }
             using (SqliteCommand command = new SqliteCommand("select name from sqlite_master where type='table' and name not like 'sqlite_%'", Sqlite))
             using (SqliteDataReader reader = command.ExecuteReader())
@@ -60,6 +76,12 @@ namespace System.Data.OleDb
 
         public void Close()
         {
+            if (Excel != null)
+            {
+                ExcelBook excel = Excel;
+                Excel = null;
+                excel.Close();
+            }
             if (Sqlite != null)
             {
                 Sqlite.Dispose();

@@ -31,6 +31,10 @@ namespace System.Data.OleDb
 
         public int Fill(DataTable dataTable)
         {
+            if (SelectCommand.Connection != null && SelectCommand.Connection.Excel != null)
+            {
+                return SelectCommand.Connection.Excel.Fill(SelectCommand.CommandText, dataTable);
+            }
             using (SqliteDataAdapter adapter = new SqliteDataAdapter(SelectCommand.Build()))
             {
                 return adapter.Fill(dataTable);
