@@ -107,6 +107,7 @@ namespace DiectMaketing.UserControls
             this.rollLabel1.Name = "rollLabel1";
             this.rollLabel1.Size = new Size(583, 25);
             this.rollLabel1.TabIndex = 0;
+            this.rollLabel1.Click += new EventHandler(this.linklbalter_Click);
             // 
             // UCScroll
             // 
