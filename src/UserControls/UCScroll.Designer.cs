@@ -16,6 +16,7 @@ namespace DiectMaketing.UserControls
         private IContainer components = null;
         private Panel panel2;
         private DiectMaketing.Skin.RollLabel rollLabel1;
+        private LinkLabel linklbalter;
 
         public UCScroll()
         {
@@ -85,6 +86,7 @@ namespace DiectMaketing.UserControls
         {
             this.panel2 = new Panel();
             this.rollLabel1 = new DiectMaketing.Skin.RollLabel();
+            this.linklbalter = new LinkLabel();
             this.panel2.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -107,7 +109,15 @@ namespace DiectMaketing.UserControls
             this.rollLabel1.Name = "rollLabel1";
             this.rollLabel1.Size = new Size(583, 25);
             this.rollLabel1.TabIndex = 0;
-            this.rollLabel1.Click += new EventHandler(this.linklbalter_Click);
+            // 
+            // linklbalter
+            // 
+            this.linklbalter.Dock = DockStyle.Right;
+            this.linklbalter.Name = "linklbalter";
+            this.linklbalter.AutoSize = true;
+            this.linklbalter.Text = "修改";
+            this.linklbalter.TextAlign = ContentAlignment.MiddleCenter;
+            this.linklbalter.Click += new EventHandler(this.linklbalter_Click);
             // 
             // UCScroll
             // 
@@ -115,6 +125,7 @@ namespace DiectMaketing.UserControls
             this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.FromArgb(128, 208, 255);
             this.Controls.Add(this.panel2);
+            this.Controls.Add(this.linklbalter);
             this.Name = "UCScroll";
             this.Size = new Size(583, 25);
             this.panel2.ResumeLayout(false);
