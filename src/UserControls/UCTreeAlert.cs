@@ -109,20 +109,11 @@ namespace DiectMaketing.UserControls
             string Comparison = string.Empty;
             if (begin.Date == end.Date)
             {
-                if (begin >= DateTime.Now)
-                {
-                    // 'and' binds tighter than 'or', so this reads as (started on or after begin
-                    // and still in effect) or (NextPrompting within the day). end+1 day is an
-                    // exclusive bound: for 2024-05-10 it gives NextPrompting>=#2024-05-10# and
-                    // <#2024-05-11#.
-                    Comparison = string.Format("[DateTime]>=#{0}# and [LoseEfficacyPrompting]>=#{0}# or NextPrompting>=#{0}# and NextPrompting<#{1}#", begin.ToString("yyyy-MM-dd"), end.AddDays(1).ToString("yyyy-MM-dd"));
-                }
-                else
-                {
-                    // A begin earlier than the current moment instead selects items that started
-                    // before it and have not yet lost effect.
-                    Comparison = string.Format("[DateTime]<#{0}# and [LoseEfficacyPrompting]>=#{0}# or NextPrompting>=#{0}# and NextPrompting<#{1}#", begin.ToString("yyyy-MM-dd"), end.AddDays(1).ToString("yyyy-MM-dd"));
-                }
+                // 'and' binds tighter than 'or', so this reads as (started before the day ends
+                // and still in effect on it) or (NextPrompting within the day). end+1 day is an
+                // exclusive bound: for 2024-05-10 it gives NextPrompting>=#2024-05-10# and
+                // <#2024-05-11#.
+                Comparison = string.Format("[DateTime]<#{1}# and [LoseEfficacyPrompting]>=#{0}# or NextPrompting>=#{0}# and NextPrompting<#{1}#", begin.ToString("yyyy-MM-dd"), end.AddDays(1).ToString("yyyy-MM-dd"));
             }
             else
             {
@@ -481,12 +472,12 @@ namespace DiectMaketing.UserControls
                 else
                 {
                     // Each birthday is moved into begin's year so only month and day are compared
-                    // with the range.
-                    DateTime time = new DateTime(begin.Year, item.Value.Birthday.Month, item.Value.Birthday.Day);
-                    DateTime tfatime = new DateTime(begin.Year, item.Value.FatherBirthday.Month, item.Value.FatherBirthday.Day);
-                    DateTime tmotime = new DateTime(begin.Year, item.Value.MotherBirthday.Month, item.Value.MotherBirthday.Day);
-                    DateTime tsptime = new DateTime(begin.Year, item.Value.SpouseBirthday.Month, item.Value.SpouseBirthday.Day);
-                    DateTime tchtime = new DateTime(begin.Year, item.Value.ChildrenBirthday.Month, item.Value.ChildrenBirthday.Day);
+                    // with the range; 29 February falls on the 28th in other years.
+                    DateTime time = item.Value.Birthday.AddYears(begin.Year - item.Value.Birthday.Year);
+                    DateTime tfatime = item.Value.FatherBirthday.AddYears(begin.Year - item.Value.FatherBirthday.Year);
+                    DateTime tmotime = item.Value.MotherBirthday.AddYears(begin.Year - item.Value.MotherBirthday.Year);
+                    DateTime tsptime = item.Value.SpouseBirthday.AddYears(begin.Year - item.Value.SpouseBirthday.Year);
+                    DateTime tchtime = item.Value.ChildrenBirthday.AddYears(begin.Year - item.Value.ChildrenBirthday.Year);
                     if (time.Date >= begin.Date && time.Date <= end.Date)
                     {
                         getbnode(items, item);
