@@ -14,9 +14,9 @@ namespace DiectMaketing
         /// </summary>
         partial void InitAccount()
         {
-            AddPage("修改密码", new UCChangePassWord());
             ussend = new USSend();
             pageSms = AddPage("短信群发", ussend);
+            AddPage("修改密码", new UCChangePassWord());
             Shown += delegate { new frmLogin().Show(this); };
         }
 

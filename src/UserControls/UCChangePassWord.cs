@@ -108,6 +108,10 @@ namespace DiectMaketing.UserControls
                             MsgBox.Show("修改失败！", "提示");
                         }
                     }
+                    else
+                    {
+                        MsgBox.Show("修改失败！请检查网络是否正常.", "提示");
+                    }
                 }
 
             }
@@ -128,7 +132,7 @@ namespace DiectMaketing.UserControls
             }
             if (tboldpassword.Text.Trim() == "")
             {
-                MsgBox.Show("原密码不能为空", "提示");
+                MsgBox.Show("账号不能为空", "提示");
                 tboldpassword.Focus();
                 return false;
             }
@@ -162,7 +166,7 @@ namespace DiectMaketing.UserControls
 
         private void btncancel_Click(object sender, EventArgs e)
         {
-            tbcomfirmpassword.Text = tbnewpassword.Text =tboldpassword.Text= string.Empty;
+            tbcomfirmpassword.Text = tbnewpassword.Text =tboldpwd.Text= string.Empty;
         }
 
         protected override void Dispose(bool disposing)
