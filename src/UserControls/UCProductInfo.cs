@@ -373,7 +373,7 @@ namespace DiectMaketing.UserControls
             this.btnChoice = new DiectMaketing.Skin.ButtonEx();
             this.nudShelflife.BeginInit();
             this.panel1.SuspendLayout();
-            this.picbox.BeginInit();
+            ((ISupportInitialize) this.picbox).BeginInit();
             base.SuspendLayout();
             this.txtProductName.BorderStyle = BorderStyle.FixedSingle;
             this.txtProductName.ImeMode = ImeMode.Hangul;
@@ -586,7 +586,7 @@ namespace DiectMaketing.UserControls
             base.Size = new System.Drawing.Size(0x1f0, 0xea);
             this.nudShelflife.EndInit();
             this.panel1.ResumeLayout(false);
-            this.picbox.EndInit();
+            ((ISupportInitialize) this.picbox).EndInit();
             base.ResumeLayout(false);
             base.PerformLayout();
         }

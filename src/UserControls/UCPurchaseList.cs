@@ -230,7 +230,6 @@ namespace DiectMaketing.UserControls
                 item.SubItems.Add(string.Empty);
                 item.SubItems.Add(string.Empty);
                 item.SubItems.Add(string.Empty);
-                item.SubItems.Add(string.Empty);
             }
 
             item.SubItems.Add(info.ProductCount.ToString());
