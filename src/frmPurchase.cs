@@ -202,7 +202,7 @@ namespace DiectMaketing
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "frmPurchase";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "进货信息";
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -138,7 +138,7 @@ namespace DiectMaketing
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "frmSelectPurchase";
-            this.StartPosition = FormStartPosition.CenterParent;
+            this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "查询进货记录";
             this.ResumeLayout(false);
             this.PerformLayout();
