@@ -22,7 +22,7 @@ namespace DiectMaketing
         private DateTimePicker dtpLDate;
         private DateTimePicker dtpGenJinTime;
         private TextBox txtYuanYin;
-        private NumericUpDown nudCount;
+        private TextBox txtCount;
         private ComboBox cbMarking;
         private CheckBox chkIsNext;
         private DateTimePicker dtpNextTime;
@@ -67,7 +67,7 @@ namespace DiectMaketing
                 dtpLDate.Value = Model.LDate;
                 dtpGenJinTime.Value = Model.GenJinDataTime;
                 txtYuanYin.Text = Model.GenJinYuanYin;
-                nudCount.Value = Model.GCount;
+                txtCount.Text = Model.GCount.ToString();
                 cbMarking.Text = Model.Marking;
                 chkIsNext.Checked = Model.IsNext;
                 dtpNextTime.Value = Model.NextDataTime;
@@ -103,7 +103,9 @@ namespace DiectMaketing
             m.LDate = dtpLDate.Value;
             m.GenJinDataTime = dtpGenJinTime.Value;
             m.GenJinYuanYin = txtYuanYin.Text;
-            m.GCount = (int)nudCount.Value;
+            int count;
+            int.TryParse(txtCount.Text, out count);
+            m.GCount = count;
             m.Marking = cbMarking.Text;
             m.IsNext = chkIsNext.Checked;
             m.NextDataTime = dtpNextTime.Value;
@@ -139,14 +141,13 @@ namespace DiectMaketing
             this.dtpLDate = new DateTimePicker();
             this.dtpGenJinTime = new DateTimePicker();
             this.txtYuanYin = new TextBox();
-            this.nudCount = new NumericUpDown();
+            this.txtCount = new TextBox();
             this.cbMarking = new ComboBox();
             this.chkIsNext = new CheckBox();
             this.dtpNextTime = new DateTimePicker();
             this.txtRemark = new TextBox();
             this.btnOK = new DiectMaketing.Skin.ButtonEx();
             this.btnCancel = new DiectMaketing.Skin.ButtonEx();
-            ((System.ComponentModel.ISupportInitialize)(this.nudCount)).BeginInit();
             this.SuspendLayout();
             this.label1.AutoSize = true;
             this.label1.Location = new System.Drawing.Point(12, 15);
@@ -186,10 +187,10 @@ namespace DiectMaketing
             this.txtYuanYin.Location = new System.Drawing.Point(100, 96);
             this.txtYuanYin.Name = "txtYuanYin";
             this.txtYuanYin.Size = new System.Drawing.Size(200, 21);
-            this.nudCount.Location = new System.Drawing.Point(100, 124);
-            this.nudCount.Maximum = 9999;
-            this.nudCount.Name = "nudCount";
-            this.nudCount.Size = new System.Drawing.Size(200, 21);
+            this.txtCount.Location = new System.Drawing.Point(100, 124);
+            this.txtCount.Name = "txtCount";
+            this.txtCount.Size = new System.Drawing.Size(200, 21);
+            this.txtCount.Text = "0";
             this.cbMarking.Items.AddRange(new object[] { "跟进中", "成功" });
             this.cbMarking.Location = new System.Drawing.Point(100, 152);
             this.cbMarking.Name = "cbMarking";
@@ -223,7 +224,7 @@ namespace DiectMaketing
             this.CancelButton = this.btnCancel;
             this.ClientSize = new System.Drawing.Size(316, 335);
             this.Controls.AddRange(new Control[] { this.label1, this.label2, this.label3, this.label4, this.label5, this.label6,
-                this.label7, this.label8, this.cbClient, this.dtpLDate, this.dtpGenJinTime, this.txtYuanYin, this.nudCount,
+                this.label7, this.label8, this.cbClient, this.dtpLDate, this.dtpGenJinTime, this.txtYuanYin, this.txtCount,
                 this.cbMarking, this.chkIsNext, this.dtpNextTime, this.txtRemark, this.btnOK, this.btnCancel });
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
@@ -231,7 +232,6 @@ namespace DiectMaketing
             this.Name = "frmGenJin";
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "添加跟进人员";
-            ((System.ComponentModel.ISupportInitialize)(this.nudCount)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
@@ -89,7 +90,7 @@ namespace DiectMaketing.UserControls
                     case OperationType.Update:
                         if (GetFiltering(m))
                         {
-                            items.Add(getGenJin(m));
+                            addGenJin(m);
                         }
                         else if (lvwList.Items.ContainsKey(m.InFoID.ToString()))
                         {
@@ -306,11 +307,8 @@ namespace DiectMaketing.UserControls
                     Model.GenJin m = item.Tag as Model.GenJin;
                     if (m != null)
                     {
-                        // The record's detail entry is removed before the record itself.
-                        if (MainHandle.GenJinXinXi.ContainsKey(m.InFoID))
-                        {
-                            MainHandle.RemoveGenJinXiangXi(MainHandle.GenJinXinXi[m.InFoID]);
-                        }
+                        // The record's detail entries are removed before the record itself.
+                        MainHandle.RemoveGenJinXiangXi(MainHandle.GenJinXinXi.Values.Where(x => x.InFoID == m.InFoID).ToList());
                         MainHandle.RemoveGenJin(m);
                     }
                 }
