@@ -52,6 +52,7 @@ namespace DiectMaketing.UserControls
         void UCGinJinList_Disposed(object sender, EventArgs e)
         {
             this.Disposed -= new EventHandler(UCGinJinList_Disposed);
+            MainHandle.GenJinOperation -= new GenJinOperationEventHandler(MainHandle_GenJinOperation);
         }
 
         void MainHandle_GenJinOperation(List<Model.GenJin> model, OperationType type)
