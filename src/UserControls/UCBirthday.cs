@@ -8,6 +8,7 @@ using DiectMaketing;
 
 using DiectMaketing.BLL;
 using DiectMaketing.Model;
+using ClientInfo = DiectMaketing.Model.ClientInfo;
 
 namespace DiectMaketing.UserControls
 {

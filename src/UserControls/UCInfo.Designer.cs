@@ -494,6 +494,7 @@ namespace DiectMaketing.UserControls
             this.cbType.Name = "cbType";
             this.cbType.Size = new System.Drawing.Size(111, 20);
             this.cbType.TabIndex = 9;
+            this.cbType.SelectedIndexChanged += new System.EventHandler(this.cbType_SelectedIndexChanged);
             // 
             // cbDepartmentKeyin
             // 

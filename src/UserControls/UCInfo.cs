@@ -489,10 +489,7 @@ namespace DiectMaketing.UserControls
                 checkBox4.Checked = true;
                 dtpChildrenBirthday.Value = _model.ChildrenBirthday;
             }
-            if (_model.ChildrenBirthday > dtpChildrenBirthday.MinDate && _model.ChildrenBirthday < dtpChildrenBirthday.MaxDate)
-            {
-                cbEducationalLevel.Text = _model.EducationalLevel;
-            }
+            cbEducationalLevel.Text = _model.EducationalLevel;
             txtGraduateSchool.Text = _model.GraduateSchool;
             txtSpecialty.Text = _model.Specialty;
             if (_model.GraduateTime > dtpGraduateTime.MinDate && _model.GraduateTime < dtpGraduateTime.MaxDate)

@@ -133,6 +133,8 @@ namespace DiectMaketing.UserControls
         internal void Clear()
         {
             _sectorIndex.Clear();
+            _typeIndex.Clear();
+            _userIndex.Clear();
             _clients.Clear();
             tvwSectorList.Nodes.Clear();
             _tmpclients = null;
@@ -311,14 +313,14 @@ namespace DiectMaketing.UserControls
                     {
                         // Groups whose department has no node in the index are dropped without
                         // notice.
-                        _sectorIndex[dn.Key].Nodes.AddRange(dn.Value.ToArray());
+                        foreach (var n in dn.Value) AddUser((ClientInfo)n.Tag, _sectorIndex[dn.Key]);
                     }
                 }
                 else
                 {
                     if (_typeIndex.ContainsKey(dn.Key))
                     {
-                        _typeIndex[dn.Key].Nodes.AddRange(dn.Value.ToArray());
+                        foreach (var n in dn.Value) AddUser((ClientInfo)n.Tag, _typeIndex[dn.Key]);
                     }
                 }
             }
