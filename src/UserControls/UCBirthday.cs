@@ -160,23 +160,23 @@ namespace DiectMaketing.UserControls
                             // it can be compared as a date.
                             DateTime tmp = new DateTime(Day.Year,
                                t.Birthday.Month,
-                               t.Birthday.Day);
+                               Math.Min(t.Birthday.Day, DateTime.DaysInMonth(Day.Year, t.Birthday.Month)));
                             DateTime fBD = new DateTime(Day.Year,
                                 t.FatherBirthday.Month,
-                                t.FatherBirthday.Day);
+                                Math.Min(t.FatherBirthday.Day, DateTime.DaysInMonth(Day.Year, t.FatherBirthday.Month)));
 
                             DateTime mBD = new DateTime(Day.Year,
                                 t.MotherBirthday.Month,
-                                t.MotherBirthday.Day);
+                                Math.Min(t.MotherBirthday.Day, DateTime.DaysInMonth(Day.Year, t.MotherBirthday.Month)));
 
 
                             DateTime sBD = new DateTime(Day.Year,
                                t.SpouseBirthday.Month,
-                               t.SpouseBirthday.Day);
+                               Math.Min(t.SpouseBirthday.Day, DateTime.DaysInMonth(Day.Year, t.SpouseBirthday.Month)));
 
                             DateTime cBD = new DateTime(Day.Year,
                                t.ChildrenBirthday.Month,
-                               t.ChildrenBirthday.Day);
+                               Math.Min(t.ChildrenBirthday.Day, DateTime.DaysInMonth(Day.Year, t.ChildrenBirthday.Month)));
                             //在今天到3天之间
                             if (
                                 (tmp.Date >= Day.Date && tmp.Date < maxTime.Date && t.Birthday.Year > 1900)
@@ -240,23 +240,23 @@ namespace DiectMaketing.UserControls
                         {
                             DateTime tmp = new DateTime(Day.Year,
                                t.Birthday.Month,
-                               t.Birthday.Day);
+                               Math.Min(t.Birthday.Day, DateTime.DaysInMonth(Day.Year, t.Birthday.Month)));
                             DateTime fBD = new DateTime(Day.Year,
                                 t.FatherBirthday.Month,
-                                t.FatherBirthday.Day);
+                                Math.Min(t.FatherBirthday.Day, DateTime.DaysInMonth(Day.Year, t.FatherBirthday.Month)));
 
                             DateTime mBD = new DateTime(Day.Year,
                                 t.MotherBirthday.Month,
-                                t.MotherBirthday.Day);
+                                Math.Min(t.MotherBirthday.Day, DateTime.DaysInMonth(Day.Year, t.MotherBirthday.Month)));
 
 
                             DateTime sBD = new DateTime(Day.Year,
                                t.SpouseBirthday.Month,
-                               t.SpouseBirthday.Day);
+                               Math.Min(t.SpouseBirthday.Day, DateTime.DaysInMonth(Day.Year, t.SpouseBirthday.Month)));
 
                             DateTime cBD = new DateTime(Day.Year,
                                t.ChildrenBirthday.Month,
-                               t.ChildrenBirthday.Day);
+                               Math.Min(t.ChildrenBirthday.Day, DateTime.DaysInMonth(Day.Year, t.ChildrenBirthday.Month)));
                             //在今天到3天之间
                             if (
                                 (tmp.Date >= Day.Date && tmp.Date < maxTime.Date && t.Birthday.Year > 1900)

@@ -548,7 +548,7 @@ namespace DiectMaketing.UserControls
                 }
                 else
                 {
-                    cbDepartmentKeyin.Text = "";
+                    cbDepartmentKeyin.SelectedIndex = -1;
                     cbDepartmentKeyin.Enabled = false; 
                 }
             }
