@@ -49,6 +49,8 @@ namespace DiectMaketing
             // 
             // dtpDay
             // 
+            this.dtpDay.CustomFormat = "yyyy-MM-dd";
+            this.dtpDay.Format = DateTimePickerFormat.Custom;
             this.dtpDay.Location = new System.Drawing.Point(90, 19);
             this.dtpDay.Name = "dtpDay";
             this.dtpDay.Size = new System.Drawing.Size(130, 21);
