@@ -2756,8 +2756,6 @@ namespace DiectMaketing
         /// </summary>
         static internal void JXCClear()
         {
-            _productType.Clear();
-
             DBUtility.DbHelperOleDb.Clear("[Purchase]");
             if (PurchaseOperation != null)
             {

@@ -50,6 +50,7 @@ namespace DiectMaketing
             // tsCommands
             // 
             this.tsCommands.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tsCommands.Font = new System.Drawing.Font("SimSun", 9F);
             this.tsCommands.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             this.tsCommands.Name = "tsCommands";
             // 

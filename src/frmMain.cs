@@ -23,6 +23,8 @@ namespace DiectMaketing
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
+            // The commands were laid out at the designed width, before the window took its size.
+            tsCommands.PerformLayout();
             MainHandle.ShuaXin();
         }
 

@@ -181,6 +181,10 @@ namespace DiectMaketing.Tests
                     "GenJin", "GenJinXiangXi", "PlannedTarget", "ProductBrand", "ProductType", "Purchase", "Sales", "Wzscj" } },
             };
             string[] all = clears[MainHandle.QuanBuClear];
+            var type = new ProductType { TypeName = "丁" };
+            MainHandle.AddProductType(type);
+            MainHandle.JXCClear();
+            Assert.True(MainHandle.ProductType.ContainsKey(type.TypeID), "stock clear keeps the product types");
             foreach (var clear in clears)
             {
                 foreach (string table in all)
