@@ -11,7 +11,7 @@ namespace System.Data.OleDb
     public sealed class OleDbCommand : IDisposable
     {
         private static readonly Regex DateLiteral = new Regex(@"#(\d{4}[-/]\d{1,2}[-/]\d{1,2}(?:\s+\d{1,2}:\d{1,2}(?::\d{1,2})?)?)#");
-        private static readonly Regex DatePart = new Regex(@"\b(month|day|year)\s*\(", RegexOptions.IgnoreCase);
+        private static readonly Regex DatePart = new Regex(@"\b(month|day)\s*\(", RegexOptions.IgnoreCase);
 
         public OleDbCommand()
         {
@@ -57,7 +57,7 @@ namespace System.Data.OleDb
         {
             if (Connection == null || Connection.State != ConnectionState.Open)
             {
-                throw new InvalidOperationException("ExecuteNonQuery: Connection property has not been initialized or is not open.");
+                throw new InvalidOperationException("Connection property has not been initialized or is not open.");
             }
             SqliteCommand command = new SqliteCommand(Translate(CommandText), Connection.Sqlite);
             foreach (OleDbParameter parameter in Parameters)
@@ -69,7 +69,7 @@ namespace System.Data.OleDb
 
         /// <summary>
         /// Jet SQL to SQLite: #2024-05-10# becomes '2024-05-10 00:00:00' (the form in which dates are stored),
-        /// month(x)/day(x)/year(x) read the parts of the stored text, @@IDENTITY is the last new key.
+        /// month(x)/day(x) read the parts of the stored text, @@IDENTITY is the last new key.
         /// </summary>
         internal static string Translate(string sql)
         {
@@ -78,8 +78,7 @@ namespace System.Data.OleDb
             {
                 sql = CloseDateParts(DatePart.Replace(sql, m =>
                 {
-                    string part = m.Groups[1].Value.ToLowerInvariant();
-                    string format = part == "month" ? "%m" : part == "day" ? "%d" : "%Y";
+                    string format = m.Groups[1].Value.ToLowerInvariant() == "month" ? "%m" : "%d";
                     return "cast(strftime('" + format + "',";
                 }));
             }
